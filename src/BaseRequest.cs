@@ -13,6 +13,27 @@ using Autodesk.AutoCAD.ButterflyUtil;
 namespace Autodesk.AutoCAD.ButterflyExt
 {
     /// <summary>
+    /// A request of one type: Execute adds requestType to the arguments and hands them to doExecute.
+    /// </summary>
+    public abstract class BaseRequest : IAutocadRequest
+    {
+        private readonly int requestType;
+
+        protected BaseRequest(int type)
+        {
+            requestType = type;
+        }
+
+        public void Execute(Dictionary<string, string> args)
+        {
+            args.Add("requestType", requestType.ToString());
+            doExecute(args);
+        }
+
+        protected abstract void doExecute(Dictionary<string, string> args);
+    }
+
+    /// <summary>
     /// Request type 16, passed to the base constructor; CollaborateNowActivity.RequestType returns
     /// the same value and the two must stay equal.
     /// </summary>

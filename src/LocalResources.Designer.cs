@@ -57,6 +57,18 @@ namespace Autodesk.AutoCAD.ButterflyExt {
             }
         }
         
+        internal static string CLOUD_TO_MOBILE_NO_DEVICE_REGISTED {
+            get {
+                return ResourceManager.GetString("CLOUD_TO_MOBILE_NO_DEVICE_REGISTED", resourceCulture);
+            }
+        }
+        
+        internal static string CLOUD_TO_MOBILE_SUCCESS {
+            get {
+                return ResourceManager.GetString("CLOUD_TO_MOBILE_SUCCESS", resourceCulture);
+            }
+        }
+        
         internal static string DRAWING_CANNOT_BE_UPLOADED {
             get {
                 return ResourceManager.GetString("DRAWING_CANNOT_BE_UPLOADED", resourceCulture);

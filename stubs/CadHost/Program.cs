@@ -13,19 +13,21 @@ namespace CadHost
         {
             Document document = Application.DocumentManager.Open(args[1]);
             Assembly plugin = Assembly.LoadFrom(args[0]);
-            Type appType = plugin.GetTypes().First(t => typeof(IExtensionApplication).IsAssignableFrom(t));
+            Type[] types = plugin.GetTypes();
+            Type appType = types.First(t => typeof(IExtensionApplication).IsAssignableFrom(t));
             IExtensionApplication app = (IExtensionApplication)Activator.CreateInstance(appType);
             app.Initialize();
-            MethodInfo[] commands = plugin.GetTypes().SelectMany(t => t.GetMethods())
+            MethodInfo[] commands = types.SelectMany(t => t.GetMethods())
                 .Where(m => m.IsDefined(typeof(CommandMethodAttribute))).ToArray();
             document.Editor.WriteMessage("\nCommand: ");
-            string name;
-            while ((name = Console.ReadLine()) != null)
+            string line;
+            while ((line = Console.ReadLine()) != null)
             {
+                string name = line.Trim();
                 MethodInfo command = commands.FirstOrDefault(m => string.Equals(
-                    m.GetCustomAttribute<CommandMethodAttribute>().GlobalName, name.Trim(), StringComparison.OrdinalIgnoreCase));
+                    m.GetCustomAttribute<CommandMethodAttribute>().GlobalName, name, StringComparison.OrdinalIgnoreCase));
                 if (command == null)
-                    document.Editor.WriteMessage("Unknown command \"" + name.Trim() + "\".\n");
+                    document.Editor.WriteMessage("Unknown command \"" + name + "\".\n");
                 else
                     command.Invoke(null, null);
                 document.Editor.WriteMessage("\nCommand: ");

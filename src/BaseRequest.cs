@@ -118,7 +118,6 @@ namespace Autodesk.AutoCAD.ButterflyExt
                 Logger.log(oe, true);
             }
 
-            String message;
             switch (responseCode)
             {
                 case CLOUD_TO_MOBILE_NO_DEVICE_REGISTED:
@@ -129,8 +128,7 @@ namespace Autodesk.AutoCAD.ButterflyExt
                     break;
                 case CLOUD_TO_MOBILE_CUSTOM:
                     // The custom case needs a second reply element holding the text to show.
-                    message = args[1];
-                    MainApp.Instance.ShowAutoCADBubble("", message);
+                    MainApp.Instance.ShowAutoCADBubble("", args[1]);
                     break;
                 // Unknown codes show nothing.
                 default:

@@ -104,7 +104,7 @@ namespace Autodesk.AutoCAD.ButterflyExt
                 return;
 
             // A reply that fails to parse leaves this at 0 and so shows the no-device bubble.
-            Int32 responseCode = 0;
+            Int32 responseCode = CLOUD_TO_MOBILE_NO_DEVICE_REGISTED;
             try
             {
                 responseCode = Convert.ToInt32(args[0]);
